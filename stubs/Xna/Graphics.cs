@@ -218,16 +218,12 @@ namespace Microsoft.Xna.Framework.Graphics
 
     public class EffectParameter
     {
-        object value;
-
         public void SetValue(Matrix value)
         {
-            this.value = value;
         }
 
         public void SetValue(Texture2D value)
         {
-            this.value = value;
         }
     }
 
@@ -258,11 +254,9 @@ namespace Microsoft.Xna.Framework.Graphics
         public Matrix Projection { get; set; }
         public bool PreferPerPixelLighting { get; set; }
         public bool TextureEnabled { get; set; }
-        public bool LightingEnabled { get; private set; }
 
         public void EnableDefaultLighting()
         {
-            LightingEnabled = true;
         }
     }
 

@@ -38,11 +38,6 @@ namespace Microsoft.Xna.Framework
             return new Vector2(v.X * s, v.Y * s);
         }
 
-        public static Vector2 operator *(float s, Vector2 v)
-        {
-            return new Vector2(v.X * s, v.Y * s);
-        }
-
         public static bool operator ==(Vector2 a, Vector2 b)
         {
             return a.X == b.X && a.Y == b.Y;
@@ -66,11 +61,6 @@ namespace Microsoft.Xna.Framework
         public override int GetHashCode()
         {
             return HashCode.Combine(X, Y);
-        }
-
-        public override string ToString()
-        {
-            return "{X:" + X + " Y:" + Y + "}";
         }
     }
 
@@ -122,17 +112,7 @@ namespace Microsoft.Xna.Framework
             return new Vector3(a.X - b.X, a.Y - b.Y, a.Z - b.Z);
         }
 
-        public static Vector3 operator -(Vector3 v)
-        {
-            return new Vector3(-v.X, -v.Y, -v.Z);
-        }
-
         public static Vector3 operator *(Vector3 v, float s)
-        {
-            return new Vector3(v.X * s, v.Y * s, v.Z * s);
-        }
-
-        public static Vector3 operator *(float s, Vector3 v)
         {
             return new Vector3(v.X * s, v.Y * s, v.Z * s);
         }
@@ -176,15 +156,6 @@ namespace Microsoft.Xna.Framework
                 v.X * m.M13 + v.Y * m.M23 + v.Z * m.M33);
         }
 
-        /// <summary>Row vector (w = 1) times m, including translation.</summary>
-        public static Vector3 Transform(Vector3 v, Matrix m)
-        {
-            return new Vector3(
-                v.X * m.M11 + v.Y * m.M21 + v.Z * m.M31 + m.M41,
-                v.X * m.M12 + v.Y * m.M22 + v.Z * m.M32 + m.M42,
-                v.X * m.M13 + v.Y * m.M23 + v.Z * m.M33 + m.M43);
-        }
-
         public bool Equals(Vector3 other)
         {
             return this == other;
@@ -198,11 +169,6 @@ namespace Microsoft.Xna.Framework
         public override int GetHashCode()
         {
             return HashCode.Combine(X, Y, Z);
-        }
-
-        public override string ToString()
-        {
-            return "{X:" + X + " Y:" + Y + " Z:" + Z + "}";
         }
     }
 
@@ -415,7 +381,6 @@ namespace Microsoft.Xna.Framework
     {
         public const float Pi = (float)Math.PI;
         public const float PiOver2 = (float)(Math.PI / 2.0);
-        public const float PiOver4 = (float)(Math.PI / 4.0);
         public const float TwoPi = (float)(Math.PI * 2.0);
 
         /// <summary>Linear interpolation from a to b.</summary>
@@ -473,17 +438,9 @@ namespace Microsoft.Xna.Framework
         }
     }
 
-    /// <summary>A sphere given by centre and radius.</summary>
+    /// <summary>A bounding sphere; the game only declares one.</summary>
     public struct BoundingSphere
     {
-        public Vector3 Center;
-        public float Radius;
-
-        public BoundingSphere(Vector3 center, float radius)
-        {
-            Center = center;
-            Radius = radius;
-        }
     }
 }
 
@@ -513,11 +470,6 @@ namespace Microsoft.Xna.Framework.Graphics
             this.b = ToByte(b);
             this.a = ToByte(a);
         }
-
-        public byte R { get { return r; } set { r = value; } }
-        public byte G { get { return g; } set { g = value; } }
-        public byte B { get { return b; } set { b = value; } }
-        public byte A { get { return a; } set { a = value; } }
 
         public static Color AliceBlue { get { return new Color((byte)240, (byte)248, (byte)255, (byte)255); } }
         public static Color Aqua { get { return new Color((byte)0, (byte)255, (byte)255, (byte)255); } }

@@ -62,6 +62,17 @@ namespace Combattanks2.Tests
             get { return Path.Combine(Folder, "SavedGames", "Extreme Ball", "GameData.sav"); }
         }
 
+        /// <summary>Writes a save file as the game does: high score, then level.</summary>
+        public void WriteSave(int highscore, int level)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(SaveFile));
+            using (BinaryWriter writer = new BinaryWriter(File.Create(SaveFile)))
+            {
+                writer.Write(highscore);
+                writer.Write(level);
+            }
+        }
+
         public FirstPersonCamera Camera
         {
             get { return Game.Components.OfType<FirstPersonCamera>().Single(); }
