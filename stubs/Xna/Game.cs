@@ -52,11 +52,6 @@ namespace Microsoft.Xna.Framework
 
         public bool Visible { get; set; }
 
-        public GraphicsDevice GraphicsDevice
-        {
-            get { return Game.GraphicsDevice; }
-        }
-
         public override void Initialize()
         {
             base.Initialize();
