@@ -1,9 +1,9 @@
 // Stand-in for XNA Game Studio 3.1: gamer services, the sign-in and billing services and the
 // Guide's dialogs. Each new game starts in trial mode (unpaid) with nobody signed in; only a
-// test's own Guide.SimulateTrialMode = false leaves the trial. Sign-in gives a local profile for
-// player one, never a Live one; the store buys nothing. Every dialog prints one line and completes
-// at once (Cancel on the input line cancels it); its callback runs on the next update of the
-// GamerServicesComponent, as the real Guide's do.
+// test's own Guide.SimulateTrialMode = false leaves the trial. Sign-in gives a local profile,
+// never a Live one, to the first pad holding Start (player one when none does); the store buys
+// nothing. Every dialog prints one line and completes at once (Cancel on the input line cancels
+// it); its callback runs on the next update of the GamerServicesComponent, as the real Guide's do.
 using System;
 using System.Collections.Generic;
 using System.Threading;
@@ -149,8 +149,16 @@ namespace Microsoft.Xna.Framework.GamerServices
                 Console.Out.WriteLine("[sign-in] cancelled: nobody signed in");
                 return;
             }
-            signedIn.gamers[(int)PlayerIndex.One] = new SignedInGamer();
-            Console.Out.WriteLine("[sign-in] player one signed in with a local profile (not Live)");
+            PlayerIndex player = PlayerIndex.One;
+            for (int pad = 3; pad >= 0; pad--)
+            {
+                if (InputLine.Current.IsHeld((PlayerIndex)pad, "Start"))
+                {
+                    player = (PlayerIndex)pad;
+                }
+            }
+            signedIn.gamers[(int)player] = new SignedInGamer();
+            Console.Out.WriteLine("[sign-in] player " + player.ToString().ToLowerInvariant() + " signed in with a local profile (not Live)");
         }
 
         public static void ShowMarketplace(PlayerIndex player)

@@ -59,7 +59,7 @@ namespace Combattanks2.Tests
 
         public string SaveFile
         {
-            get { return Path.Combine(Folder, "SavedGames", "Extreme Ball", "GameData.sav"); }
+            get { return Path.Combine(Folder, "SavedGames", Game.Window.Title, "GameData.sav"); }
         }
 
         /// <summary>Writes a save file as the game does: high score, then level.</summary>

@@ -36,6 +36,16 @@ namespace Combattanks2.Tests
         }
 
         [Fact]
+        public void Start_on_pad_two_signs_in_player_two_whose_A_opens_the_difficulty_menu()
+        {
+            GameRun run = new GameRun().Run("2:Start", "2:Start", "*70", "2:A");
+
+            Assert.Equal("[sign-in] player two signed in with a local profile (not Live)", run.Lines[0]);
+            Assert.StartsWith("[frame 2] " + LobbyMenu, run.Lines[2]);
+            Assert.StartsWith(@"<Textures\fotomenu> | EASY (Red) | NORMAL (Gold) | HARD (Gold)", run.Screen.Split("] ")[1]);
+        }
+
+        [Fact]
         public void The_lobby_menu_steps_once_a_press_repeats_every_18_frames_and_wraps()
         {
             GameRun run = new GameRun().Run(GameRun.Lobby, "DPadDown *18", "*20", "DPadDown *19", "*20",

@@ -27,7 +27,7 @@ namespace Combattanks2.Tests
             File.WriteAllBytes(run.SaveFile, new byte[] { 1, 2, 3 });
             run.Run("Start", "Start", "", "Start");
 
-            Assert.Contains("[message] Extreme Ball: An error was encountered while reading from the Storage device. Your data will not be loaded or saved. You will now be returned to the Start menu", run.Lines);
+            Assert.Contains("[message] " + run.Game.Window.Title + ": An error was encountered while reading from the Storage device. Your data will not be loaded or saved. You will now be returned to the Start menu", run.Lines);
             Assert.EndsWith(@"<Textures\Background> | Press Start to begin... (Green)", run.Lines[^2]);
             Assert.Contains("NEW GAME (Red)", run.Screen);
         }

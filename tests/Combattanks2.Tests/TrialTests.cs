@@ -10,7 +10,10 @@ namespace Combattanks2.Tests
 {
     public class TrialTests
     {
-        const string LiveOnly = "[message] Extreme Ball: You must sign In with a live profile that is allowed to purchase content";
+        static string LiveOnly(GameRun run)
+        {
+            return "[message] " + run.Game.Window.Title + ": You must sign In with a live profile that is allowed to purchase content";
+        }
 
         static Action ToTheEnd(GameRun run)
         {
@@ -24,7 +27,7 @@ namespace Combattanks2.Tests
             run.Run(GameRun.Easy, ToTheEnd(run), "", "X", "B");
 
             Assert.EndsWith(@"<Textures\fotomenu> | Press X to Buy now (Blue) | Press B to go Lobby  (Red)", run.Lines[^4]);
-            Assert.Equal(LiveOnly, run.Lines[^3]);
+            Assert.Equal(LiveOnly(run), run.Lines[^3]);
             Assert.DoesNotContain(run.Lines, line => line.StartsWith("[marketplace]"));
             Assert.Contains("NEW GAME (Red) | BUY NOW (Gold)", run.Screen);
         }
@@ -34,7 +37,7 @@ namespace Combattanks2.Tests
         {
             GameRun run = new GameRun().Run(GameRun.Lobby, "DPadDown", "A", "");
 
-            Assert.Equal(LiveOnly, run.Lines[^3]);
+            Assert.Equal(LiveOnly(run), run.Lines[^3]);
             Assert.DoesNotContain(run.Lines, line => line.StartsWith("[marketplace]"));
             Assert.True(Guide.IsTrialMode);
             Assert.Contains("BUY NOW (Red)", run.Screen);
