@@ -150,11 +150,12 @@ namespace Microsoft.Xna.Framework.GamerServices
                 return;
             }
             PlayerIndex player = PlayerIndex.One;
-            for (int pad = 3; pad >= 0; pad--)
+            for (int pad = 0; pad <= 3; pad++)
             {
                 if (InputLine.Current.IsHeld((PlayerIndex)pad, "Start"))
                 {
                     player = (PlayerIndex)pad;
+                    break;
                 }
             }
             signedIn.gamers[(int)player] = new SignedInGamer();
