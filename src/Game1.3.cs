@@ -171,7 +171,7 @@ namespace Combattanks2
             fondolevel02 = Content.Load<Texture2D>(@"Textures\Fondolevel02");
             fondolevel03 = Content.Load<Texture2D>(@"Textures\Fondolevel03");
             fondolevel04 = Content.Load<Texture2D>(@"Textures\Fondolevel04");
-            fondolevel05 = Content.Load<Texture2D>(@"Textures\Fondolevel06");
+            fondolevel05 = Content.Load<Texture2D>(@"Textures\Fondolevel05");
             fondolevel06 = Content.Load<Texture2D>(@"Textures\Fondolevel06");
             fondolevel07 = Content.Load<Texture2D>(@"Textures\Fondolevel07");
             fondolevel08 = Content.Load<Texture2D>(@"Textures\Fondolevel08");

@@ -90,10 +90,11 @@ namespace Combattanks2
                             controlpause8 = 100;
                             controlarranquestorage = 200;
                         }
-                        else
+                        else if (!Guide.IsVisible)
                         {
                             // Asks for a single profile; a later Start press repeats the check
-                            // once someone has signed in.
+                            // once someone has signed in. While the Guide shows, a second request
+                            // would throw, so Start held on or pressed on another pad waits.
                             Guide.ShowSignIn(1, false);
                         }
                     }

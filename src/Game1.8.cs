@@ -350,7 +350,14 @@ namespace Combattanks2
 
             if ((device != null) && (device.IsConnected))
             {
-                SaveGameData(device);
+                // A device removed or a write that fails drops this save, as a failed read does,
+                // instead of ending the game from inside the callback.
+                try
+                {
+                    SaveGameData(device);
+                }
+                catch
+                { }
 
             }
         }
@@ -532,8 +539,8 @@ namespace Combattanks2
                 foreach (Effect effect in mesh.Effects)
                 {
                     effect.CurrentTechnique = technique;
-                    mesh.Draw();
                 }
+                mesh.Draw();
             }
         }
     }

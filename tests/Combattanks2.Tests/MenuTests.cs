@@ -65,7 +65,7 @@ namespace Combattanks2.Tests
 
             Assert.Equal("LEVEL05", run.State);
             Assert.Contains(lives + " | SCORE: 0 (Aqua) | LEVEL: 1 (Aqua) | TREASURES: 0 (Aqua) | " + time, run.Screen);
-            Assert.StartsWith(@"<Textures\Fondolevel06>", run.Screen.Split("] ")[1]);
+            Assert.StartsWith(@"<Textures\Fondolevel05>", run.Screen.Split("] ")[1]);
         }
 
         [Fact]
