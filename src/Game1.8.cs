@@ -350,8 +350,8 @@ namespace Combattanks2
 
             if ((device != null) && (device.IsConnected))
             {
-                // A device removed or a write that fails drops this save, as a failed read does,
-                // instead of ending the game from inside the callback.
+                // A device removed or a write that fails drops this save instead of ending the
+                // game from inside the callback.
                 try
                 {
                     SaveGameData(device);
