@@ -469,7 +469,7 @@ namespace Combattanks2
                new ProjectMercury.Emitters.Emitter()
 		       {
 			       Budget = 100,
-			       Term = CAMERA_RUNNING_JUMP_MULTIPLIER,
+			       Term = 1.5f,
 			       Name = "FirstEmitter",
 			       BlendMode = BlendMode.Additive,
 			       ReleaseQuantity = 3,
@@ -489,8 +489,7 @@ namespace Combattanks2
 			       {
 				       new OpacityInterpolatorModifier()
 				       {
-					       // Term is tied to CAMERA_RUNNING_JUMP_MULTIPLIER, so changing that
-					       // constant also changes how long these blurred beam particles live.
+					       // The blurred beam lives 1.5 s, longer than the 0.5 s beam above.
 					       FinalOpacity = 0f,
 					       InitialOpacity = 0f,
 					       MiddleOpacity = 1f,
@@ -595,7 +594,7 @@ namespace Combattanks2
                new ProjectMercury.Emitters.Emitter()
 		       {
 			       Budget = 100,
-			       Term = CAMERA_RUNNING_JUMP_MULTIPLIER,
+			       Term = 1.5f,
 			       Name = "FirstEmitter",
 			       BlendMode = BlendMode.Additive,
 			       ReleaseQuantity = 3,
@@ -615,8 +614,7 @@ namespace Combattanks2
 			       {
 				       new OpacityInterpolatorModifier()
 				       {
-					       // Same shared lifetime as the blurred beam in particleEffect2: retuning
-					       // the camera constant changes this effect too.
+					       // Same 1.5 s lifetime as the blurred beam in particleEffect2.
 					       FinalOpacity = 0f,
 					       InitialOpacity = 0f,
 					       MiddleOpacity = 1f,

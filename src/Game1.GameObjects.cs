@@ -13,7 +13,7 @@ namespace Combattanks2
             // correctly.
             weapon.CopyAbsoluteBoneTransformsTo(weaponTransforms);
             weaponWorldMatrix =
-                camera.WeaponWorldMatrix(0, -4, WEAPON_Z_OFFSET, WEAPON_SCALE);
+                camera.WeaponWorldMatrix(WEAPON_X_OFFSET, WEAPON_Y_OFFSET, WEAPON_Z_OFFSET, WEAPON_SCALE);
         }
 
         /// <summary>

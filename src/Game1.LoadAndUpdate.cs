@@ -48,14 +48,14 @@ namespace Combattanks2
             graphics.ApplyChanges();
 
             camera.EyeHeightStanding = CAMERA_PLAYER_EYE_HEIGHT;
-            camera.Acceleration = new Vector3(800.0f, 800.0f, 800.0f);
-            camera.VelocityWalking = new Vector3(200.0f, 200.0f, 200.0f);
+            camera.Acceleration = new Vector3(CAMERA_ACCELERATION_X, CAMERA_ACCELERATION_Y, CAMERA_ACCELERATION_Z);
+            camera.VelocityWalking = new Vector3(CAMERA_VELOCITY_X, CAMERA_VELOCITY_Y, CAMERA_VELOCITY_Z);
             // Running doubles horizontal speed to 400. Vertical speed becomes 200 times
             // CAMERA_RUNNING_JUMP_MULTIPLIER.
             camera.VelocityRunning = new Vector3(
-                camera.VelocityWalking.X * 2.0f,
+                camera.VelocityWalking.X * CAMERA_RUNNING_MULTIPLIER,
                 camera.VelocityWalking.Y * CAMERA_RUNNING_JUMP_MULTIPLIER,
-                camera.VelocityWalking.Z * 2.0f);
+                camera.VelocityWalking.Z * CAMERA_RUNNING_MULTIPLIER);
             // The aspect ratio comes from the back buffer size; a 1280x720 window gives about
             // 1.78.
             camera.Perspective(
@@ -195,8 +195,7 @@ namespace Combattanks2
             {
                 enemyShips[i] = new GameObject();
                 enemyShips[i].model = Content.Load<Model>(@"Models\BOTIQUINES");
-                // This scale reuses the camera near-plane constant as its value.
-                enemyShips[i].scale = CAMERA_ZNEAR;
+                enemyShips[i].scale = 0.01f;
                 enemyShips[i].rotation = new Vector3(0, (float)Math.PI, 0);
             }
 

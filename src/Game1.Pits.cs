@@ -98,7 +98,7 @@ namespace Combattanks2 {
                 camera.controlcaidalibre = 200;
             else if (currentGameState == GameState.LEVEL03 && camera.Position.Z <= -5830 && camera.Position.Z >= -9340 && camera.Position.X <= 0 && camera.Position.Y <= 120)
                 camera.controlcaidalibre = 200;
-            else if (currentGameState == GameState.LEVEL03 && camera.Position.Z <= -9580 && camera.Position.Z >= -12410 && camera.Position.X >= CAMERA_BOUNDS_PADDING && camera.Position.Y <= 120)
+            else if (currentGameState == GameState.LEVEL03 && camera.Position.Z <= -9580 && camera.Position.Z >= -12410 && camera.Position.X >= 30 && camera.Position.Y <= 120)
                 camera.controlcaidalibre = 200;
             else if (currentGameState == GameState.LEVEL03 && camera.Position.Z <= -12650 && camera.Position.Z >= -13870 && camera.Position.X <= 0 && camera.Position.Y <= 120)
                 camera.controlcaidalibre = 200;
@@ -309,11 +309,11 @@ namespace Combattanks2 {
                 // and up to 120. For example, at Y = 110 and Z = -5000 in LEVEL00, no band matches
                 // and the value stays 100. At Y = 95 at the same spot, this line sets 200.
                 if (camera.Position.Y <= 100) camera.controlcaidalibre = 200;
-                // Only the upper end of Z is clamped. The camera cannot move past WEAPON_Z_OFFSET
-                // toward positive Z, but there is no limit in the negative, forward direction.
+                // Only the upper end of Z is clamped. The camera cannot move past Z = 500 toward
+                // positive Z, but there is no limit in the negative, forward direction.
                 // Because the test is >=, a Z exactly equal to the limit is written back as the
                 // same value.
-                if (camera.Position.Z >= WEAPON_Z_OFFSET) pos.Z = WEAPON_Z_OFFSET;
+                if (camera.Position.Z >= 500) pos.Z = 500;
             }
             // Writes back the whole vector, including the clamped Z. This happens in every state;
             // outside the levels pos still holds the position read above, so the camera does not
