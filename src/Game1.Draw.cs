@@ -537,8 +537,6 @@ namespace Combattanks2
                 spriteBatch.End();
 
 
-                Matrix view = Matrix.CreateTranslation(camera.Position.X, camera.Position.Y, 0.0f);
-
                 // The main particle effect is drawn after the sky and before the terrain and
                 // objects, so those can cover it.
                 particleRenderer.RenderEffect(particleEffect); // Draw any particle systems.

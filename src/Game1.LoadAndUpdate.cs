@@ -60,13 +60,13 @@ namespace Combattanks2
             // 1.78.
             camera.Perspective(
                 CAMERA_FOVX,
-                (float)windowWidth / (float)windowHeight,
+                (float)windowWidth / windowHeight,
                 CAMERA_ZNEAR,
                 CAMERA_ZFAR);
 
             // weapon.Bones is read here, so the tank model must already be loaded. In XNA,
-            // base.Initialize() calls LoadContent, which is why this block sits after line 37 and
-            // not before it.
+            // base.Initialize() calls LoadContent, which is why this block sits after that call
+            // and not before it.
             weaponTransforms = new Matrix[weapon.Bones.Count];
             weaponWorldMatrix = Matrix.Identity;
 
@@ -384,7 +384,7 @@ namespace Combattanks2
                 }
                 // Falling below Y = -30 costs a life and respawns at the origin at eye height. The
                 // countdown resets by difficulty to Easy 40 s, Normal 30 s, anything else 20 s.
-                // controlcaidalibre goes back to 100, which stops the falling sound at line 323.
+                // controlcaidalibre goes back to 100, so the fly sound above is no longer played.
                 if (camera.Position.Y <= -30)
                 {
                     camera.controlcaidalibre = 100;

@@ -314,13 +314,12 @@ namespace Combattanks2
         }
 
         /// <summary>
-        /// Completes the message box request begun in GetSavedData. The returned button index is
-        /// read but not used.
+        /// Completes a message box request. The button the player chose is not needed.
         /// </summary>
         private void confirmwarning(IAsyncResult result)
         {
             // get the result back from the asynchronous message box request
-            int? playerIndex = Guide.EndShowMessageBox(result);
+            Guide.EndShowMessageBox(result);
 
         }
         /*Funciones de Guardado de Juego*/
