@@ -6,7 +6,7 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Media;
-using BlueParticle;
+using ProjectMercury;
 using Microsoft.Xna.Framework.Storage;
 using System.IO.IsolatedStorage;
 
