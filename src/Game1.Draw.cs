@@ -378,15 +378,15 @@ namespace Combattanks2
                 // hidden. The lobby and difficulty menus, by contrast, draw at both 255 and 180.
                 if (mAlphaValue30 == 180)
                 {
-                    string strversin = "Press X to Buy now";
-                    spriteBatch.DrawString(spritefontmenu, strversin,
+                    string strversion = "Press X to Buy now";
+                    spriteBatch.DrawString(spritefontmenu, strversion,
                         new Vector2(windowWidth / 2 - 250, windowHeight / 2 - 100),
                         Color.Blue);
                 }
                 if (mAlphaValue31 == 180)
                 {
-                    string strversi2n = "Press B to go Lobby ";
-                    spriteBatch.DrawString(spritefontmenu, strversi2n,
+                    string strversion2 = "Press B to go Lobby ";
+                    spriteBatch.DrawString(spritefontmenu, strversion2,
                         new Vector2(windowWidth / 2 - 250, windowHeight / 2 - 50),
                         Color.Red);
                 }
